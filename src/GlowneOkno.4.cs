@@ -211,6 +211,7 @@ namespace BELRATOR
 				this.ColumnNumerKarty,
 				this.ColumnKomentarz,
 				this.CheckBoxUsuwanieGrid});
+			this.dataGridView.ContextMenuStrip = this.contextMenuStrip1;
 			this.dataGridView.Cursor = Cursors.Default;
 			dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle2.BackColor = SystemColors.Window;

@@ -26,7 +26,7 @@ namespace BELRATOR
         /// Metoda wymagana do obsługi projektanta — nie należy modyfikować
         /// jej zawartości w edytorze kodu.
         /// </summary>
-        private void InitializeComponent()
+        private void InitializeComponentStary()
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GlowneOkno));
@@ -535,7 +535,6 @@ namespace BELRATOR
             this.serialPort.WriteBufferSize = 204800;
             this.serialPort.WriteTimeout = 500;
             this.serialPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort_DataReceived);
-            this.serialPort.ErrorReceived += new System.IO.Ports.SerialErrorReceivedEventHandler(this.serialPort_ErrorReceived);
             // 
             // statusStrip1
             // 
@@ -554,7 +553,6 @@ namespace BELRATOR
             // 
             this.backgroundWorker1.WorkerReportsProgress = true;
             this.backgroundWorker1.WorkerSupportsCancellation = true;
-            this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
             // 
             // timerProgressBar
             // 
@@ -589,18 +587,16 @@ namespace BELRATOR
             // polskiToolStripMenuItem
             // 
             this.polskiToolStripMenuItem.CheckOnClick = true;
-            this.polskiToolStripMenuItem.Image = global::BELRATOR.Properties.Resources.flaga_PL;
             this.polskiToolStripMenuItem.Name = "polskiToolStripMenuItem";
             resources.ApplyResources(this.polskiToolStripMenuItem, "polskiToolStripMenuItem");
-            this.polskiToolStripMenuItem.Click += new System.EventHandler(this.polskiToolStripMenuItem_Click_1);
+            this.polskiToolStripMenuItem.Click += new System.EventHandler(this.polskiToolStripMenuItem_Click);
             // 
             // englishToolStripMenuItem
             // 
             this.englishToolStripMenuItem.CheckOnClick = true;
-            this.englishToolStripMenuItem.Image = global::BELRATOR.Properties.Resources.flaga_US;
             this.englishToolStripMenuItem.Name = "englishToolStripMenuItem";
             resources.ApplyResources(this.englishToolStripMenuItem, "englishToolStripMenuItem");
-            this.englishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click_1);
+            this.englishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItem_Click);
             // 
             // buttonDoCSV
             // 
@@ -629,7 +625,6 @@ namespace BELRATOR
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
-            this.Icon = global::BELRATOR.Properties.Resources.kartaIKLUCZE;
             this.MainMenuStrip = this.menuStrip1;
             this.MaximizeBox = false;
             this.Name = "GlowneOkno";
