@@ -587,7 +587,7 @@ namespace BELRATOR
         private bool SzukanieKartDoUsuniecia()
         {
 
-            Array.Clear(tablicaKartDoUsuniecia, 0, liczbaWierszyPotwierdzona);
+            Array.Clear(tablicaKartDoUsuniecia, 0, tablicaKartDoUsuniecia.Length);
             bool sprawdzCheckBox;
 
             for (int i = 0; i < liczbaWierszyPotwierdzona; i++)
@@ -828,12 +828,18 @@ namespace BELRATOR
         //Metoda odpowiedzialna za ALROLIO Plus z pamięcią na 400 kart
         private bool Czytnik0400()
         {
+            return OdczytCzytnika(2811);
+        }
+
+        //Odczyt opcji i kart czytnika; iloscBajtow to długość odpowiedzi na er
+        private bool OdczytCzytnika(int iloscBajtow)
+        {
 
             if (OdczytOpcjiIdodanieWysOdbAnaliz())
             {
                 if (WyslijKomende("er"))
                 {
-                    if (OdbieranieDanychZczytnika(2811))
+                    if (OdbieranieDanychZczytnika(iloscBajtow))
                     {
                         if (AnalizowanieDanychZczytnikaTylkoKarty(tablicaByteOdczytanaZczytnika) == "er")
                         {
