@@ -7,10 +7,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace BELRATOR.Tests
 {
+    // one collection: the tests run one after another, as the windows and stand-ins need
     [CollectionDefinition("BELRATOR")]
     public class KolekcjaTestow : ICollectionFixture<PlikiProgramu>
     {
