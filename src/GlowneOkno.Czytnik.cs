@@ -375,11 +375,12 @@ namespace BELRATOR
         // lokalizacje i komentarze z bazy danych czytnika do wierszy grida; false gdy nie ma pliku
         private bool DodawanieDanychZplikuDoGrida()
         {
-            if (!File.Exists(SciezkaDoPliku()))
+            string sciezka = SciezkaDoPliku();
+            if (!File.Exists(sciezka))
             {
                 return false;
             }
-            string[] linie = File.ReadAllLines(SciezkaDoPliku());
+            string[] linie = File.ReadAllLines(sciezka);
             dataGridView.CellValueChanged -= dataGridView_CellValueChanged;
             for (int i = 0; i < linie.Length && i < tablicaOdczytanaZpliku.GetLength(0); i++)
             {
