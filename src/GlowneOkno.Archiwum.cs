@@ -20,6 +20,22 @@ namespace BELRATOR
             return Encoding.UTF8.GetString(Convert.FromBase64String(tekst));
         }
 
+        // wiersze pliku (Base64, pola rozdzielone |) do kolejnych wierszy tablicy; zwraca liczbę odczytanych wierszy
+        private int OdczytPlikuDoTablicy(string sciezka, string[,] tablica)
+        {
+            string[] linie = File.ReadAllLines(sciezka);
+            int i = 0;
+            for (; i < linie.Length && i < tablica.GetLength(0); i++)
+            {
+                string[] pola = Base64Dekodowanie(linie[i]).Split('|');
+                for (int k = 0; k < pola.Length && k < tablica.GetLength(1); k++)
+                {
+                    tablica[i, k] = pola[k];
+                }
+            }
+            return i;
+        }
+
         // archiwum wymaga identyfikatora czytnika
         private bool CzyNadanyIdentArch()
         {
@@ -33,15 +49,7 @@ namespace BELRATOR
             Array.Clear(tablicaOdczytanaZplikuDearch, 0, tablicaOdczytanaZplikuDearch.Length);
             try
             {
-                string[] linie = File.ReadAllLines(sciezkaDoPlikuDearch);
-                for (int i = 0; i < linie.Length && i < tablicaOdczytanaZplikuDearch.GetLength(0); i++)
-                {
-                    string[] pola = Base64Dekodowanie(linie[i]).Split('|');
-                    for (int k = 0; k < pola.Length && k < 8; k++)
-                    {
-                        tablicaOdczytanaZplikuDearch[i, k] = pola[k];
-                    }
-                }
+                OdczytPlikuDoTablicy(sciezkaDoPlikuDearch, tablicaOdczytanaZplikuDearch);
                 return tablicaOdczytanaZplikuDearch[0, 7] != null;
             }
             catch (Exception)

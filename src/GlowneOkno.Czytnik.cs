@@ -380,15 +380,10 @@ namespace BELRATOR
             {
                 return false;
             }
-            string[] linie = File.ReadAllLines(sciezka);
+            int iloscLinii = OdczytPlikuDoTablicy(sciezka, tablicaOdczytanaZpliku);
             dataGridView.CellValueChanged -= dataGridView_CellValueChanged;
-            for (int i = 0; i < linie.Length && i < tablicaOdczytanaZpliku.GetLength(0); i++)
+            for (int i = 0; i < iloscLinii; i++)
             {
-                string[] pola = Base64Dekodowanie(linie[i]).Split('|');
-                for (int k = 0; k < 5 && k < pola.Length; k++)
-                {
-                    tablicaOdczytanaZpliku[i, k] = pola[k];
-                }
                 int wiersz = Convert.ToInt32(tablicaOdczytanaZpliku[i, 4]);
                 if (wiersz < liczbaWierszyPotwierdzona)
                 {
