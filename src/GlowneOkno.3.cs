@@ -314,8 +314,8 @@ namespace BELRATOR
 
             if (zmianyWgridzie || zmianaIdentyfikatora || zmianaOpcji)
             {
-                if (jezyk == "PL") { messageBoxText = "Czy na pewno chcesz usunąć wszystkie dane i przywrócić ustawienia fabryczne czytnika?\nTa czynność potrwa kilka sekund."; caption = "Czytnik ALROLIO"; }
-                if (jezyk == "EN") { messageBoxText = "Are you sure you want to delete all card numbers and restore RFID reader factory settings?\nThis action will take a few seconds."; caption = "RFID Reader ALROLIO"; }
+                if (jezyk == "PL") { messageBoxText = "Dane zostały zmodyfikowane. Czy chcesz je zaktualizować?"; caption = "Czytnik ALROLIO"; }
+                if (jezyk == "EN") { messageBoxText = "The data have been modified. Do you want to update them?"; caption = "RFID Reader ALROLIO"; }
                 DialogResult result = MsgBox.Show(messageBoxText, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                 if (result == DialogResult.Yes)

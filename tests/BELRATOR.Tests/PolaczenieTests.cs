@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -97,6 +98,14 @@ namespace BELRATOR.Tests
                 Assert.True(Okno.Czekaj(() => dodaj.Enabled, 10));
                 Assert.Equal(Color.LimeGreen, dioda.BackColor);
                 Assert.Equal("7", okno.Komorka(1, 2));
+
+                // modified data, then unplugged: the port list asks whether to update them
+                okno.Grid.Rows[1].Cells[1].Value = "Hala";
+                czytnik.Stop();
+                Assert.True(Okno.Czekaj(() => !dodaj.Enabled, 5));
+                okno.Odpowiedz = DialogResult.No;
+                okno.Wywolaj("comboBoxWyborPortu_Click", okno.Pole<ComboBox>("comboBoxWyborPortu"), EventArgs.Empty);
+                Assert.Equal(new[] { "Dane zostały zmodyfikowane. Czy chcesz je zaktualizować?" }, okno.Komunikaty);
             }
         }
     }
