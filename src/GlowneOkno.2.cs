@@ -276,7 +276,6 @@ namespace BELRATOR
 
         private void zakończToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            serialPort.Close(); //zamknij port szeregowy
             this.Close(); //close window
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.IO.Ports;
 using System.Configuration;
 using System.Linq;
 using System.Reflection;
@@ -162,11 +163,12 @@ namespace BELRATOR.Tests
                     okno.Polacz(czytnik.Port);
                     okno.Grid.Rows[1].Cells[1].Value = "Portiernia";
                     okno.Odpowiedz = DialogResult.Cancel;
-                    okno.Forma.Close();
+                    okno.Pole<ToolStripMenuItem>("zakończToolStripMenuItem").PerformClick();
                     Assert.Equal(new[] { "Czy chcesz zaktualizować dane przed wyjściem?" }, okno.Komunikaty);
                     Assert.False(okno.Forma.IsDisposed);
+                    Assert.True(okno.Pole<SerialPort>("serialPort").IsOpen);
                     okno.Odpowiedz = DialogResult.No;
-                    okno.Forma.Close();
+                    okno.Pole<ToolStripMenuItem>("zakończToolStripMenuItem").PerformClick();
                     Assert.True(okno.Forma.IsDisposed);
                     Assert.False(File.Exists(baza));
                 }
@@ -174,8 +176,9 @@ namespace BELRATOR.Tests
                 {
                     okno.Polacz(czytnik.Port);
                     okno.Grid.Rows[1].Cells[1].Value = "Portiernia";
-                    okno.Forma.Close();
+                    okno.Pole<ToolStripMenuItem>("zakończToolStripMenuItem").PerformClick();
                     Assert.True(okno.Forma.IsDisposed);
+                    Assert.Equal(new[] { "Czy chcesz zaktualizować dane przed wyjściem?" }, okno.Komunikaty);
                     Assert.Contains("Portiernia", Okno.Dekoduj(File.ReadAllLines(baza)[1]));
                 }
             }
