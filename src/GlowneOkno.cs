@@ -207,6 +207,7 @@ namespace BELRATOR
             else
             {
                 dataGridView[e.ColumnIndex, e.RowIndex].ErrorText = responseError;
+                e.Cancel = true;
             }
         }
 

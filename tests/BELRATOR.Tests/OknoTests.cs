@@ -100,9 +100,11 @@ namespace BELRATOR.Tests
 
                 grid.CurrentCell = grid[3, 2];
                 grid.BeginEdit(true);
-                grid.EditingControl.Text = "a;b";
-                grid.EndEdit();
+                grid.EditingControl.Text = "Hala|A;B";
+                Assert.False(grid.EndEdit());
                 Assert.Equal("Znaki | oraz ; są niedozwolone", grid[3, 2].ErrorText);
+                grid.CancelEdit();
+                Assert.Equal("", okno.Komorka(2, 3));
 
                 grid.ClearSelection();
                 grid.Rows[1].Selected = true;
