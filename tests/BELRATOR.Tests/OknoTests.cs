@@ -132,7 +132,7 @@ namespace BELRATOR.Tests
                 okno.Pole<ToolStripMenuItem>("pomocToolStripMenuItem").PerformClick();
                 Assert.Equal(new[] { "Brak pliku pomocy." }, okno.Komunikaty);
 
-                string firmware = null;
+                string firmware = null, nazwa = null;
                 var zegar = new System.Windows.Forms.Timer { Interval = 200 };
                 zegar.Tick += (s, e) =>
                 {
@@ -141,12 +141,14 @@ namespace BELRATOR.Tests
                     {
                         zegar.Stop();
                         firmware = oknoOprogramie.labelFirmware.Text;
+                        nazwa = oknoOprogramie.Controls[0].Text;
                         oknoOprogramie.Close();
                     }
                 };
                 zegar.Start();
                 okno.Pole<ToolStripMenuItem>("oProgramieToolStripMenuItem").PerformClick();
                 Assert.Equal("v16", firmware);
+                Assert.Equal("BELRATOR 1.0.0\nALROLIO RFID", nazwa);
 
                 okno.Pole<ToolStripMenuItem>("zakończToolStripMenuItem").PerformClick();
                 Assert.True(okno.Forma.IsDisposed, "zakończ");
