@@ -8,7 +8,7 @@ removes the link (the cable is unplugged).
 
   python3 stubs/czytnik_alrolio.py --port /dev/ttyUSB5 [--pojemnosc 400|800|1600]
       [--firmware v1.6] [--ident TEXT] [--master DEC] [--pamiec DEC,DEC,...]
-      [--przyloz DEC,DEC,...] [--log]
+      [--przyloz DEC,DEC,...] [--bez-odpowiedzi KOD,KOD,...] [--log]
 """
 import argparse
 import os
@@ -50,10 +50,13 @@ class Reader:
         for i, c in enumerate(cards(a.pamiec)[:self.n]):
             self.rows[i + 1] = c
         self.swipes = cards(a.przyloz)
+        self.silent = a.bez_odpowiedzi.split(",")  # a faulty reader: these commands get no reply
 
     def handle(self, cmd):
         """Return the reply bytes for one command, or None for no reply."""
         code, arg = cmd[:2], cmd[2:]
+        if code in self.silent:
+            return None
         if code == "iu" and not arg:
             return "iu" + self.hidden
         if code == "ve" and not arg:
@@ -123,6 +126,7 @@ def main():
     p.add_argument("--master", type=int)
     p.add_argument("--pamiec", default="")
     p.add_argument("--przyloz", default="")
+    p.add_argument("--bez-odpowiedzi", default="", help="commands left unanswered, e.g. er")
     p.add_argument("--log", action="store_true")
     a = p.parse_args()
     reader = Reader(a)
