@@ -778,24 +778,21 @@ namespace BELRATOR
                                                     //odbiera strumien danych, analizuje je w metodzie AnalizowanieDanychZczytnikaTylkoKarty
                                                     //dodaje do gridView 
                                                     
-                                                    Czytnik0400();
-                                                    return true;
+                                                    return Czytnik0400();
 
                                                 }
 
                                                 if (liczbaWierszyPotwierdzona == 801)
                                                 {
 
-                                                    Czytnik0800();
-                                                    return true;
+                                                    return Czytnik0800();
 
                                                 }
 
                                                 if (liczbaWierszyPotwierdzona == 1601)
                                                 {
 
-                                                    Czytnik1600();
-                                                    return true;
+                                                    return Czytnik1600();
 
                                                 }
 

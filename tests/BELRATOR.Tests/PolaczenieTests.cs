@@ -64,6 +64,15 @@ namespace BELRATOR.Tests
                 Assert.False(okno.Pole<Button>("buttonDodajKarte").Enabled);
                 Assert.Equal(Color.LightGray, okno.Pole<Panel>("panelDioda").BackColor);
             }
+            // a reader that answers all but the card list: not connected either
+            using (var czytnik = new Czytnik("--bez-odpowiedzi er"))
+            using (var okno = new Okno())
+            {
+                okno.Polacz(czytnik.Port);
+                Assert.Equal(new[] { "Nie znaleziono czytnika." }, okno.Komunikaty);
+                Assert.Equal(Color.LightGray, okno.Pole<Panel>("panelDioda").BackColor);
+                Assert.True(okno.Pole<ComboBox>("comboBoxWyborPortu").Enabled);
+            }
         }
 
         [Fact]
