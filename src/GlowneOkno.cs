@@ -308,7 +308,7 @@ namespace BELRATOR
         {
             Dictionary<int, Dictionary<int, string>> copyValues = new Dictionary<int, Dictionary<int, string>>();
 
-            String[] lines = clipboardValue.Split('\n');
+            String[] lines = clipboardValue.TrimEnd('\r', '\n').Replace("\r\n", "\n").Split('\n');
 
             for (int i = 0; i <= lines.Length - 1; i++)
             {

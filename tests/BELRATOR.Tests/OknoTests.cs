@@ -116,6 +116,16 @@ namespace BELRATOR.Tests
                 okno.Pole<ToolStripMenuItem>("wytnijToolStripMenuItem").PerformClick();
                 Assert.Equal("", okno.Komorka(3, 1));
                 Assert.Equal("Brama", Clipboard.GetText().Split('\t')[1]);
+
+                // rows copied from a spreadsheet end with CR-LF: the CR stays out of the last cell
+                Clipboard.SetText("4\tHala\t\tpilot\r\n5\tBiuro\t\tbrelok\r\n");
+                grid.ClearSelection();
+                grid.Rows[4].Selected = true;
+                grid.Rows[5].Selected = true;
+                okno.Pole<ToolStripMenuItem>("wklejToolStripMenuItem").PerformClick();
+                Assert.Equal("pilot", okno.Komorka(4, 3));
+                Assert.Equal("Biuro", okno.Komorka(5, 1));
+                Assert.Equal("brelok", okno.Komorka(5, 3));
             }
         }
 
