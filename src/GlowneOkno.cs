@@ -274,9 +274,13 @@ namespace BELRATOR
                     if (iColIndex <= dataGridView.Columns.Count - 1 && iRowIndex <= dataGridView.Rows.Count - 1)
                     {
                         DataGridViewCell cell = dataGridView[iColIndex, iRowIndex];
-                        if (cell.Selected)
+                        if (cell.Selected && !cell.ReadOnly) // wklejanie jak wpisywanie: tylko do komórek edytowalnych i po sprawdzeniu wartości
                         {
-                            cell.Value = clipboardValue[clipboardRowIndex][clipboardCellIndex];
+                            string blad;
+                            if (SprawdzeniePoprawnosciPola(dataGridView.Columns[iColIndex].Name, clipboardValue[clipboardRowIndex][clipboardCellIndex], out blad))
+                                cell.Value = clipboardValue[clipboardRowIndex][clipboardCellIndex];
+                            else
+                                cell.ErrorText = blad;
                         }
                     }
                     
