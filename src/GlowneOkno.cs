@@ -219,7 +219,7 @@ namespace BELRATOR
         {
             CopyToClipboard();
             foreach (DataGridViewCell c in dataGridView.SelectedCells)
-                c.Value = string.Empty;            
+                if (!c.ReadOnly) c.Value = string.Empty; // Nr i numer karty zostają: kartę z czytnika usuwa tylko Usuń kartę
         }
 
         private void kopiujToolStripMenuItem_Click(object sender, EventArgs e)

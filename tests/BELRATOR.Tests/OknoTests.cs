@@ -115,6 +115,7 @@ namespace BELRATOR.Tests
                 Assert.Equal("Brama", okno.Komorka(3, 1));
                 okno.Pole<ToolStripMenuItem>("wytnijToolStripMenuItem").PerformClick();
                 Assert.Equal("", okno.Komorka(3, 1));
+                Assert.Equal("3", okno.Komorka(3, 0));
                 Assert.Equal("Brama", Clipboard.GetText().Split('\t')[1]);
 
                 // rows copied from a spreadsheet end with CR-LF: the CR stays out of the last cell
