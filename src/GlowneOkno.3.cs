@@ -588,6 +588,7 @@ namespace BELRATOR
         {
 
             Array.Clear(tablicaKartDoUsuniecia, 0, tablicaKartDoUsuniecia.Length);
+            licznikKartDoUsuniecia = 0;
             bool sprawdzCheckBox;
 
             for (int i = 0; i < liczbaWierszyPotwierdzona; i++)
