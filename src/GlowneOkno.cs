@@ -144,6 +144,7 @@ namespace BELRATOR
                                         MsgBox.Show("Reader ID is not specified", tytulKomunikatu, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     }
                                 }
+                                e.Cancel = true; // aktualizacja nie powiodła się: okno zostaje, jak przy Anuluj
                             }
                         }
                         else
