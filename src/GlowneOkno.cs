@@ -81,6 +81,7 @@ namespace BELRATOR
 
         protected override void OnLoad(EventArgs e)
         {            
+            base.OnLoad(e);
             BlokowaniePolIprzyciskow();
             pobieranieDatyUnixZsystemu();
         }
