@@ -16,12 +16,12 @@ namespace BELRATOR
             {
                 toolStripStatusLabel1.Text = "";
                 statusStrip1.Refresh();
-                string lokalizacja,
-                       komentarz,
+                string nr,
+                       lokalizacja,
                        nrKartyRfid,
-                       nrWierszaString,
+                       komentarz,
                        nrWiersza,
-                       UIDhex = KomendaZwybranychOpcji().Substring(2, 8),
+                       opcjeHex = KomendaZwybranychOpcji().Substring(2, 8),
                        identCzytnika = textBoxIdentCzytnika.Text,
                        iloscKart = (liczbaWierszyPotwierdzona - 1).ToString(),
                        exeStartPath = Application.StartupPath,
@@ -62,16 +62,16 @@ namespace BELRATOR
                     {
                         DataGridViewRow wiersz = dataGridView.Rows[i];
 
-                        if (wiersz.Cells[0].Value != null) { lokalizacja = wiersz.Cells[0].Value.ToString(); } else { lokalizacja = ""; }
-                        if (wiersz.Cells[1].Value != null) { komentarz = wiersz.Cells[1].Value.ToString(); } else { komentarz = ""; }
+                        if (wiersz.Cells[0].Value != null) { nr = wiersz.Cells[0].Value.ToString(); } else { nr = ""; }
+                        if (wiersz.Cells[1].Value != null) { lokalizacja = wiersz.Cells[1].Value.ToString(); } else { lokalizacja = ""; }
                         nrKartyRfid = tablicaOdczytanaZczytnika[i, 2].ToString();
-                        if (wiersz.Cells[3].Value != null) { nrWierszaString = wiersz.Cells[3].Value.ToString(); } else { nrWierszaString = ""; }
+                        if (wiersz.Cells[3].Value != null) { komentarz = wiersz.Cells[3].Value.ToString(); } else { komentarz = ""; }
                         nrWiersza = tablicaOdczytanaZczytnika[i, 1].ToString();
 
-                        tablicaZdanymi[i, 0] = lokalizacja.TrimEnd();
-                        tablicaZdanymi[i, 1] = komentarz.TrimEnd();
+                        tablicaZdanymi[i, 0] = nr.TrimEnd();
+                        tablicaZdanymi[i, 1] = lokalizacja.TrimEnd();
                         tablicaZdanymi[i, 2] = nrKartyRfid.TrimEnd();
-                        tablicaZdanymi[i, 3] = nrWierszaString.TrimEnd();
+                        tablicaZdanymi[i, 3] = komentarz.TrimEnd();
                         tablicaZdanymi[i, 4] = nrWiersza.TrimEnd();
                     }
 
@@ -99,7 +99,7 @@ namespace BELRATOR
                                                              tablicaZdanymi[i, 2] + "|" +
                                                              tablicaZdanymi[i, 3] + "|" +
                                                              tablicaZdanymi[i, 4] + "|" +
-                                                             UIDhex + "|" +
+                                                             opcjeHex + "|" +
                                                              identCzytnika + "|" +
                                                              iloscKart;
                                     liniaZapisywanaDoPliku = Base64Kodowanie(liniaZapisywanaDoPliku);
