@@ -58,7 +58,7 @@ namespace BELRATOR
             }
         }
 
-        private bool wysOpcjiZplikuDearchiwazacja()
+        private bool wysOpcjiZplikuDearchiwizacja()
         {
             return WysOdbAnaliz("zo" + tablicaOdczytanaZplikuDearch[0, 5], 4, "zo");
         }

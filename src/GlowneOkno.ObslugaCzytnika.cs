@@ -20,7 +20,7 @@ namespace BELRATOR
             statusStrip1.Refresh();
             Cursor.Current = Cursors.WaitCursor;
 
-            if (wysOpcjiZplikuDearchiwazacja())
+            if (wysOpcjiZplikuDearchiwizacja())
             {
                 if (wysIdentNadanegoPrzezUzytkZplikuDearchiwizacja())
                 {
@@ -532,7 +532,7 @@ namespace BELRATOR
         /// <returns></returns>
         private bool UsuwanieKarty()
         {
-            int licznikWyslanuKartDoUsuniecia = 0;
+            int licznikWyslanychKartDoUsuniecia = 0;
 
             for (int i = 0; i < liczbaWierszyPotwierdzona; i++)
             {
@@ -566,8 +566,8 @@ namespace BELRATOR
                             {
                                 if (AnalizowanieDanychZczytnika(tablicaByteOdczytanaZczytnika) == "uk")
                                 {
-                                    licznikWyslanuKartDoUsuniecia++;
-                                    if (licznikWyslanuKartDoUsuniecia == licznikKartDoUsuniecia)
+                                    licznikWyslanychKartDoUsuniecia++;
+                                    if (licznikWyslanychKartDoUsuniecia == licznikKartDoUsuniecia)
                                     {
                                         licznikKartDoUsuniecia = 0;
                                         return true;
