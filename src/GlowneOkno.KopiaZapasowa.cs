@@ -24,7 +24,6 @@ namespace BELRATOR
                        opcjeHex = KomendaZwybranychOpcji().Substring(2, 8),
                        identCzytnika = textBoxIdentCzytnika.Text,
                        iloscKart = (liczbaWierszyPotwierdzona - 1).ToString(),
-                       exeStartPath = Application.StartupPath,
                        archiwumStartPath = Application.StartupPath + "\\Backup";
 
                 if (!Directory.Exists(archiwumStartPath)) // try to create directory for archives when it does not exist in program working directory
@@ -186,7 +185,7 @@ namespace BELRATOR
                                 }
                                 if (i == 0) //jezeli to pierwszy wiersz, w którym zapisany jest "rekord" metadanych
                                 {
-                                    if (tablicaZdanymi[i, 2].ToString() == "4294967295") //jeżeli numer karty deklarowany w firmware jest pusty, czyli ma wartość 4294967295
+                                    if (tablicaZdanymi[i, 2] == "4294967295") //jeżeli numer karty deklarowany w firmware jest pusty, czyli ma wartość 4294967295
                                     {
                                         tablicaZdanymi[i, 2] = "";
                                     }
@@ -199,7 +198,7 @@ namespace BELRATOR
                                 }
                                 if (i > 0) //pozostałe wiersze, czyli bez metadadych
                                 {
-                                    if (tablicaZdanymi[i, 2].ToString() == "4294967295") //jeżeli numer karty deklarowany w firmware jest pusty, czyli ma wartość 4294967295
+                                    if (tablicaZdanymi[i, 2] == "4294967295") //jeżeli numer karty deklarowany w firmware jest pusty, czyli ma wartość 4294967295
                                     {
                                         tablicaZdanymi[i, 2] = "";
                                     }

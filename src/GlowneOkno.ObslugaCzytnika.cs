@@ -416,8 +416,6 @@ namespace BELRATOR
             string messageBoxText = "Baza danych czytnika o podanej nazwie istnieje. Czy zastąpić?\nUwaga! Zostaną zastąpione wszystkie dane.\n(w celu zapisania bazy danych pod inną nazwą zmień identyfikator czytnika)";
             string caption = "Czytnik ALROLIO";
 
-            string idCzytnikaBezZmian = SciezkaDoPliku();
-
             if (nazwaPlikuDoPorownania == SciezkaDoPliku())
             {
                 return true;
@@ -593,8 +591,6 @@ namespace BELRATOR
 
             for (int i = 0; i < liczbaWierszyPotwierdzona; i++)
             {
-
-                DataGridViewRow wiersz = dataGridView.Rows[i];
 
                 if (dataGridView.Rows[i].Selected && dataGridView.SelectedRows.Count > 0)
                 {
