@@ -31,7 +31,7 @@ namespace BELRATOR
                     Directory.CreateDirectory(archiwumStartPath);
                 }
 
-                saveFileDialog1.InitialDirectory = Application.StartupPath + "\\Backup";
+                saveFileDialog1.InitialDirectory = archiwumStartPath;
 
                 string filter = "Archiwum ALROLIO|*.alrolio",
                        title = "Czytnik ALROLIO - Archiwizacja";
@@ -44,7 +44,7 @@ namespace BELRATOR
 
                 saveFileDialog1.Filter = filter;
                 saveFileDialog1.Title = title;
-                string plikNazwaDomyslna = textBoxIdentCzytnika.Text + "_" + (liczbaWierszyPotwierdzona - 1).ToString();
+                string plikNazwaDomyslna = identCzytnika + "_" + iloscKart;
                 saveFileDialog1.FileName = plikNazwaDomyslna;
                 saveFileDialog1.RestoreDirectory = true;
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)

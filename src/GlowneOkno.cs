@@ -423,7 +423,7 @@ namespace BELRATOR
         // możliwość wpisywania jedynie cyfr w polu czasu załączenia SSR
         private void textBoxUstawianieCzasu_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (char.IsDigit(e.KeyChar) || e.KeyChar == 8)
+            if (char.IsDigit(e.KeyChar) || e.KeyChar == (char)Keys.Back)
                 base.OnKeyPress(e);
             else
                 e.Handled = true;
