@@ -2,9 +2,9 @@
 """Stand-in for the ALROLIO RFID door reader (NOT the real device).
 
 Plays one reader on a pseudo-terminal linked as /dev/ttyUSB<n>, answering
-the reader's serial protocol (see the design notes) from state kept in
-memory. Used by the README's start command and by the tests. Stopping it
-removes the link (the cable is unplugged).
+the reader's serial commands from state kept in memory. Used by the
+README's start command and by the tests. Stopping it removes the link
+(the cable is unplugged).
 
   python3 stubs/czytnik_alrolio.py --port /dev/ttyUSB5 [--pojemnosc 400|800|1600]
       [--firmware v1.6] [--ident TEXT] [--master DEC] [--pamiec DEC,DEC,...]
